@@ -1,0 +1,9 @@
+namespace MonitoriaBase.Model.HardwareConf
+{
+    public enum EAppType
+    {
+        NONE,
+        BackOffice,
+        PDV,
+    }
+}

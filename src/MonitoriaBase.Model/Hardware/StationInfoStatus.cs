@@ -1,0 +1,10 @@
+namespace MonitoriaBase.Model
+{
+    public enum StationInfoStatus
+    {
+        NONE,
+        ACTIVE,
+        INACTIVE,
+        DELETED
+    }
+}

@@ -1,0 +1,7 @@
+namespace MonitoriaBase.Model
+{
+    public class TokenRequest
+    {
+        public string Token { get; set; }
+    }
+}
