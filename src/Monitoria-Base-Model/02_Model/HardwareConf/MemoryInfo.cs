@@ -19,7 +19,7 @@ namespace MonitoriaBase.Model.HardwareConf
 
         public MemoryInfo() { }
 
-        public MemoryInfo(HardwareInfo hInf, int index)
+        public MemoryInfo(Hardware.Info.HardwareInfo hInf, int index)
         {
             using (Process proc = Process.GetCurrentProcess())
             {

@@ -23,7 +23,7 @@ namespace MonitoriaBase.Model.HardwareConf
 
         public OperatingSystemInfo() { }
 
-        public OperatingSystemInfo(HardwareInfo hInf)
+        public OperatingSystemInfo(Hardware.Info.HardwareInfo hInf)
         {
             var changes = new List<string>();
             changes.Add("/");
@@ -97,7 +97,7 @@ namespace MonitoriaBase.Model.HardwareConf
             catch (Exception) { }
 
             BuildNumberSO = Environment.OSVersion.Version.Build;
-            RootDrive = Path.GetPathRoot(Environment.SystemDirectory).Substring(0, 1);
+            RootDrive = Path.GetPathRoot(Environment.SystemDirectory)?.Substring(0, 1);
             this.Edition = Edition;
         }
     }
