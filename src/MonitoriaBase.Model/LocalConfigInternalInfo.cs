@@ -22,9 +22,9 @@ namespace MonitoriaBase.Model
         {
             get
             {
-                if (BackOffice == null)
+                if (BackOffice == null || BackOffice.Count == 0)
                 {
-                    if (PDV == null)
+                    if (PDV == null || PDV.Count == 0)
                         return EAppType.NONE;
                     else
                         return EAppType.PDV;

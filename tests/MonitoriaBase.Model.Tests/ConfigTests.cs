@@ -53,10 +53,14 @@ namespace MonitoriaBase.Model.Tests
             }
             finally { File.Delete(exec); }
 
-            Assert.Equal(EAppType.PDV, new LocalConfigInfo { BackOffice = null }.AppType);
+            Assert.Equal(EAppType.PDV, new LocalConfigInfo { BackOffice = null, PDV = { new() } }.AppType);
             Assert.Equal(EAppType.NONE, new LocalConfigInfo { BackOffice = null, PDV = null }.AppType);
-            Assert.Equal(EAppType.PDV, new LocalConfigInternalInfo { BackOffice = null }.AppType);
+            Assert.Equal(EAppType.PDV, new LocalConfigInternalInfo { BackOffice = null, PDV = { new() } }.AppType);
             Assert.Equal(EAppType.NONE, new LocalConfigInternalInfo { BackOffice = null, PDV = null }.AppType);
+            Assert.Equal(EAppType.PDV, JsonConvert.DeserializeObject<LocalConfigInfo>(@"{ ""AplicacaoPDV"": [ {} ] }").AppType);
+            Assert.Equal(EAppType.NONE, JsonConvert.DeserializeObject<LocalConfigInfo>("{}").AppType);
+            Assert.Equal(EAppType.PDV, JsonConvert.DeserializeObject<LocalConfigInternalInfo>(@"{ ""AplicacaoPDV"": [ {} ] }").AppType);
+            Assert.Equal(EAppType.NONE, JsonConvert.DeserializeObject<LocalConfigInternalInfo>("{}").AppType);
         }
 
         [Fact]

@@ -19,9 +19,9 @@ namespace MonitoriaBase.Model.HardwareConf
         {
             get
             {
-                if (BackOffice == null)
+                if (BackOffice == null || BackOffice.Count == 0)
                 {
-                    if (PDV == null)
+                    if (PDV == null || PDV.Count == 0)
                         return EAppType.NONE;
 
                     return EAppType.PDV;
