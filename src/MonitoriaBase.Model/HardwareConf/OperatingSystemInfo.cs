@@ -57,7 +57,7 @@ namespace MonitoriaBase.Model.HardwareConf
                 }
             }
 
-            string Edition = "";
+            Edition = "";
 
             try
             {
@@ -98,7 +98,6 @@ namespace MonitoriaBase.Model.HardwareConf
 
             BuildNumberSO = Environment.OSVersion.Version.Build;
             RootDrive = Path.GetPathRoot(Environment.SystemDirectory)?.Substring(0, 1);
-            this.Edition = Edition;
         }
     }
 }

@@ -14,6 +14,6 @@ namespace MonitoriaBase.Model.Helpers
                   Enum.GetName(typeof(TEnum), x)));
 
         public static IEnumerable<string> SplitStr(string value)
-            => value?.Split(',')?.Select(x => x)?.Where(x => !string.IsNullOrEmpty(x));
+            => value?.Split(',')?.Where(x => !string.IsNullOrEmpty(x));
     }
 }

@@ -60,11 +60,6 @@ namespace MonitoriaBase.Model.Helpers
             if (string.IsNullOrEmpty(key))
                 return this;
 
-            var jsonSerializerSettings = new JsonSerializerSettings
-            {
-                NullValueHandling = NullValueHandling.Ignore
-            };
-
             if (!RequestMessage.Headers.Contains(key))
                 RequestMessage.Headers.Add(key, value);
 
