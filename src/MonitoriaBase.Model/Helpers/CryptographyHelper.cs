@@ -19,10 +19,10 @@ namespace MonitoriaBase.Model.Helpers
             byte[] iv = Encoding.UTF8.GetBytes(publickey);
             var inputArray = Encoding.UTF8.GetBytes(input);
 
-            using (var tdes = new DESCryptoServiceProvider())
+            using (var des = new DESCryptoServiceProvider())
             {
                 var ms = new MemoryStream();
-                var cs = new CryptoStream(ms, tdes.CreateEncryptor(iv, key), CryptoStreamMode.Write);
+                var cs = new CryptoStream(ms, des.CreateEncryptor(iv, key), CryptoStreamMode.Write);
                 cs.Write(inputArray, 0, inputArray.Length);
                 cs.FlushFinalBlock();
 
@@ -37,19 +37,19 @@ namespace MonitoriaBase.Model.Helpers
             byte[] key = Encoding.UTF8.GetBytes(secretkey);
             byte[] iv = Encoding.UTF8.GetBytes(publickey);
 
-            using (var tdes = new DESCryptoServiceProvider())
+            using (var des = new DESCryptoServiceProvider())
             {
                 var ms = new MemoryStream();
-                var cs = new CryptoStream(ms, tdes.CreateDecryptor(iv, key), CryptoStreamMode.Write);
+                var cs = new CryptoStream(ms, des.CreateDecryptor(iv, key), CryptoStreamMode.Write);
                 cs.Write(inputArray, 0, inputArray.Length);
                 cs.FlushFinalBlock();
                 return Encoding.UTF8.GetString(ms.ToArray());
             }
         }
 
-        public static DateTime GetTokenDate(this string tokeniz)
+        public static DateTime GetTokenDate(this string token)
         {
-            if (!DateTime.TryParseExact(tokeniz.Decrypt(), DATE_FORMAT, null, DateTimeStyles.None, out DateTime tokenDate))
+            if (!DateTime.TryParseExact(token.Decrypt(), DATE_FORMAT, null, DateTimeStyles.None, out DateTime tokenDate))
                 throw new UnauthorizedAccessException();
 
             return tokenDate;
